@@ -1,0 +1,12 @@
+using System;
+
+namespace VinDecoding
+{
+    public class AssemblyInfoAttribute : System.Attribute
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+        }
+    }
+
+}
