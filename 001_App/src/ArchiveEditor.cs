@@ -389,6 +389,20 @@ namespace App
             return entry;
         }
 
+        /// <summary>
+        /// The bytes of all blocks summed as FileInspectorPanel.StringCheckSum sums them, as 8 hex
+        /// digits.
+        /// </summary>
+        private static string GetDataChecksum(Dictionary<int, byte[]> blocks)
+        {
+            uint sum = 0;
+
+            foreach (byte[] block in blocks.Values)
+                sum += FileInspectorPanel.StringCheckSum(block);
+
+            return sum.ToString("X8");
+        }
+
         private static string DescribeEntry(ArchiveEntry entry)
         {
             // Used both as the tree label for a secondary and in the saved file name.

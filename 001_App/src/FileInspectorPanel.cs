@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
+using System.Security.Cryptography;
 
 namespace App
 {
@@ -94,7 +95,7 @@ namespace App
             }
         }
 
-        private uint StringCheckSum(byte[] InputChars)
+        internal static uint StringCheckSum(byte[] InputChars)
         {
             UInt32 out_data;
             out_data = 0;
@@ -104,6 +105,17 @@ namespace App
                 out_data = (uint)(out_data + action);
             }
             return out_data;
+        }
+
+        /// <summary>
+        /// The buffer's MD5 as 32 lowercase hex digits.
+        /// </summary>
+        internal static string CompileMD5(byte[] FileBuffer)
+        {
+            using (MD5 md5 = MD5.Create())
+            {
+                return BitConverter.ToString(md5.ComputeHash(FileBuffer)).Replace("-", "").ToLowerInvariant();
+            }
         }
 
         /// <summary>

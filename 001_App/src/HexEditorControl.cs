@@ -248,8 +248,8 @@ namespace App {
                 int? byteValue = currentByte.HasValue ? (int?) ((int) currentByte.Value) : default(int?);
                 PackedBits bits = byteValue.HasValue ? new PackedBits(currentByte.Value, hexBox.SelectionStart) : null; 
                 if (bits != null) {
-                    // For example, offset 255 shows "hex: 0xFF (255)" followed by the bit text.
-                    info = String.Format("hex: 0x{0:X} ({0})  {1}", hexBox.SelectionStart, bits.ToString());
+                    // For example, a byte of 255 shows "hex: 0xFF (255)" followed by the bit text.
+                    info = String.Format("hex: 0x{0:X} ({0})  {1}", byteValue, bits.ToString());
                 }
             }
             

@@ -18,7 +18,7 @@ namespace App
 			DebuggerDetector.ThrowIfDebugged();
 			InstanceHolder134.Invoke();
 			SharedInstanceHolder115.Invoke(false);
-			InstanceHolder0593.Invoke(new MainForm3());
+			InstanceHolder0593.Invoke(new MainForm());
         }
 
 

@@ -56,7 +56,7 @@ namespace App {
             if (!(!disposing ? true : components == null)) {
                 InstanceHolder36.Call(components);
             }
-            InstanceHolder14.Invoke(this, disposing);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent() {

@@ -40,7 +40,7 @@ namespace App
         Button button1;
         SQLiteConnection SQliteConnection = new SQLiteConnection(StringTable.ReadStringAt(8843));
         SQLiteConnection SQliteConnection2 = new SQLiteConnection(StringTable.ReadStringAt(9854));
-        Image icon = Properties.Resources.ListIcon;
+        Image icon = ImageResources.list_add;
         private System.ComponentModel.IContainer components = null;
 
         public RecordBrowserForm()

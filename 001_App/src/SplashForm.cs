@@ -28,7 +28,7 @@ namespace App
 			{
 				InstanceHolder36.Call(components);
 			}
-			InstanceHolder14.Invoke(this, disposing);
+			base.Dispose(disposing);
 		}
 
 		/// <summary>

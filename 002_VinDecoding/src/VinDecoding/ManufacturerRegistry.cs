@@ -26,7 +26,7 @@ namespace VinDecoding
             decoders[EncodedStrings.GetString(15)] = (VinDecoderBase)VinRuleSet.Instance;
             decoders[EncodedStrings.GetString(22)] = (VinDecoderBase)VinRuleSet.Instance;
             decoders[EncodedStrings.GetString(29)] = (VinDecoderBase)VinPatternDecoder.Instance;
-            decoders[EncodedStrings.GetString(36)] = (VinDecoderBase)ManufacturerProfileFive.Instance;
+            decoders[EncodedStrings.GetString(36)] = (VinDecoderBase)VinEnricher.Instance;
             decoders[EncodedStrings.GetString(43)] = (VinDecoderBase)VinValidator.Instance;
             decoders[EncodedStrings.GetString(50)] = (VinDecoderBase)VinValidator.Instance;
             decoders[EncodedStrings.GetString(57)] = (VinDecoderBase)VinValidator.Instance;

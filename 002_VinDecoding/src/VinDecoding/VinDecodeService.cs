@@ -56,7 +56,7 @@ namespace VinDecoding
     /// three-character match was found, so a more specific prefix always wins. Returns an empty
     /// string when neither matches; the text must hold at least three characters.
     /// </summary>
-    public string GetManufacturer(string vinText)
+    public string GetManufacturerName(string vinText)
     {
       string _resultCountry = string.Empty;
       string key = vinText.Substring(0, 3);

@@ -242,7 +242,7 @@ namespace VinDecoding
 		/// <summary>
 		/// Returns the same text for every input; wmi is not read.
 		/// </summary>
-		public string DescribeWmi(string wmi)
+		public string GetManufacturerName(string wmi)
 		{
 			return EncodedStrings.GetString(4525);
 		}

@@ -84,7 +84,7 @@ namespace VinDecoding
             return true;
         }
 
-        public string Describe(string vin)
+        public string GetManufacturerName(string vin)
         {
             return EncodedStrings.GetString(1957);
         }

@@ -251,7 +251,7 @@ namespace VinDecoding
     /// <summary>
     /// Returns the same text whatever VIN is passed in.
     /// </summary>
-    public string Describe(string vin)
+    public string GetManufacturerName(string vin)
     {
       return EncodedStrings.GetString(4182);
     }

@@ -388,7 +388,7 @@ namespace VinDecoding
         /// <summary>
         /// Determines whether this instance can decode the specified VIN.
         /// </summary>
-        public string GetRegionFromWmi(string vin)
+        public string GetManufacturerName(string vin)
         {
             // Only the first three characters are compared. Anything other than "WDB" returns
             // "Fail", and a string shorter than 3 characters throws.

@@ -273,7 +273,7 @@ namespace VinDecoding
             return true;
         }
 
-        public string GetName(string vinNumber)
+        public string GetManufacturerName(string vinNumber)
         {
             // The argument is ignored, and every VIN gets the same name.
             return EncodedStrings.GetString(5383);

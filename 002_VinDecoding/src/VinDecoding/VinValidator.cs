@@ -287,7 +287,7 @@ namespace VinDecoding
         /// an unknown prefix and throws if the VIN is null or shorter than 3 characters. Unlike
         /// Decode, it returns its result rather than storing it on a record.
         /// </summary>
-        public string DecodeManufacturer(string vin)
+        public string GetManufacturerName(string vin)
         {
             string sCountry = vin.Substring(0, 3);
             string sCountry2 = string.Empty;
