@@ -1,0 +1,26 @@
+using System;
+using VINDecoder;
+using Xunit;
+
+namespace App.Tests
+{
+    public class VinTests
+    {
+        [Fact]
+        public void VinNumberPrintsTheUpperCasedVinAndItsCheck()
+        {
+            // The check's pattern is one of the hidden strings, so every VIN reads as invalid here.
+            Assert.Equal("VIN: 1HGCM82633A004352" + Environment.NewLine + "(!!! Invalid !!!)", new VINumber("1hgcm82633a004352").ToString());
+        }
+
+        [Theory]
+        [InlineData("1HGCM8263EA004352", 1983, 2013)]
+        [InlineData("1HGCM82639A004352", 2008, 0)]
+        [InlineData("1HGCM8263EA00435", 0, 0)]
+        public void ModelYearsFromTheTenthCharacter(string vin, int year1, int year2)
+        {
+            Assert.Equal(year1, VINCheck.Year1(vin));
+            Assert.Equal(year2, VINCheck.Year2(vin));
+        }
+    }
+}
