@@ -42,7 +42,7 @@ namespace App
     internal static class InstanceHolder097
     {
         internal static void Invoke(Control control, string name) => control.Name = name;
-        internal static void Call(Control control, string name) => control.Name = name;
+        internal static void Call(Control control, string name) => Invoke(control, name);
     }
     internal static class InstanceHolder26 { internal static void Invoke(Form form, bool value) => form.ShowIcon = value; }
     internal static class InstanceHolder1402 { internal static void Invoke(Form form, bool value) => form.ShowInTaskbar = value; }

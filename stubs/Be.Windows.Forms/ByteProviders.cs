@@ -39,9 +39,17 @@ namespace Be.Windows.Forms
         public DynamicFileByteProvider(string fileName, bool readOnly)
         {
             ReadOnly = readOnly;
-            stream = readOnly
-                ? File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)
-                : File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+            try
+            {
+                stream = readOnly
+                    ? File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)
+                    : File.Open(fileName, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+            }
+            catch (UnauthorizedAccessException e)
+            {
+                // Callers fall back to a read-only open on IOException.
+                throw new IOException(e.Message, e);
+            }
         }
 
         public bool ReadOnly { get; }
