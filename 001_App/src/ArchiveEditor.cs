@@ -253,8 +253,8 @@ namespace App
                     }
                     else
                     {
-                        AsyncPrintToInfoBox(string.Concat(Environment.NewLine, StringTable.ReadStringAt(19667), baseAddress.ToString(StringTable.ReadStringAt(19662))));
                         baseAddress = int.Parse(address, NumberStyles.HexNumber);
+                        AsyncPrintToInfoBox(string.Concat(Environment.NewLine, StringTable.ReadStringAt(19667), baseAddress.ToString(StringTable.ReadStringAt(19662))));
                         segmentSeen = true;
                     }
                 }
@@ -297,7 +297,7 @@ namespace App
                     if ((baseAddress + offset) % 4096 == 0)
                         AsyncPrintToInfoBox(string.Concat(StringTable.ReadStringAt(19724), offset.ToString(StringTable.ReadStringAt(19727))));
 
-                    imageEnd = Math.Max(imageEnd, baseAddress + offset + record.Length);
+                    imageEnd = Math.Max(imageEnd, baseAddress + offset + record.Length / 2);
 
                     if (data != null)
                     {

@@ -51,7 +51,7 @@ namespace App
 		private void browseButton_Click(object sender, EventArgs e)
 		{
 			OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Title = StringTable.ReadStringAt(1886);
+            dialog.Filter = StringTable.ReadStringAt(1886);
 			dialog.FilterIndex = 1;
 			dialog.CheckFileExists = true;
 			dialog.CheckPathExists = false;

@@ -71,7 +71,7 @@ namespace App {
                     try {
                         //open as readonly and let the user know
                         f = new DynamicFileByteProvider(path, true);
-                        if (MessageBox.Show("The data source could only be opened in read-only mode. The data must be copied into memory in order to be editable. Continue?") == DialogResult.No) {
+                        if (Launcher.ShowQuestion("The data source could only be opened in read-only mode. The data must be copied into memory in order to be editable. Continue?") == DialogResult.No) {
                             f.Dispose();
                             return;
                         }

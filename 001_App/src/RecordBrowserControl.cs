@@ -95,7 +95,7 @@ namespace App
 
             resultsGridView.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable; 
             resultsGridView.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic; 
-            resultsGridView.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
+            resultsGridView.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
 
             connection.Close();
 

@@ -260,6 +260,7 @@ namespace App
             keyComboBox.Name = StringTable.ReadStringAt(2215);
             keyComboBox.Size = new Size(187, 21);
             keyComboBox.TabIndex = 1;
+            keyComboBox.SelectedIndexChanged += new EventHandler(keyComboBox_SelectedIndexChanged);
             selectedFileLabel.AutoSize = true;
             selectedFileLabel.Location = new Point(104, 241);
             selectedFileLabel.Name = StringTable.ReadStringAt(2228);
@@ -282,6 +283,7 @@ namespace App
             browseButton.TabIndex = 10;
             browseButton.Text = StringTable.ReadStringAt(4371);
             browseButton.UseVisualStyleBackColor = false;
+            browseButton.Click += new EventHandler(browseButton_Click);
             saveButton.BackColor = Color.LimeGreen;
             saveButton.FlatStyle = FlatStyle.Flat;
             saveButton.Location = new Point(29, 330);
@@ -290,6 +292,7 @@ namespace App
             saveButton.TabIndex = 11;
             saveButton.Text = StringTable.ReadStringAt(2370);
             saveButton.UseVisualStyleBackColor = false;
+            saveButton.Click += new EventHandler(saveButton_Click);
             fileLabel.AutoSize = true;
             fileLabel.Location = new Point(12, 241);
             fileLabel.Name = StringTable.ReadStringAt(2389);

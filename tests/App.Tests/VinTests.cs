@@ -14,8 +14,9 @@ namespace App.Tests
         }
 
         [Theory]
-        [InlineData("1HGCM8263EA004352", 1983, 2013)]
-        [InlineData("1HGCM82639A004352", 2008, 0)]
+        [InlineData("1HGCM8263EA004352", 1984, 2014)]
+        [InlineData("1HGCM82633A004352", 2003, 0)]
+        [InlineData("1HGCM82630A004352", 0, 0)]
         [InlineData("1HGCM8263EA00435", 0, 0)]
         public void ModelYearsFromTheTenthCharacter(string vin, int year1, int year2)
         {

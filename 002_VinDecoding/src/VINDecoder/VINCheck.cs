@@ -1272,7 +1272,7 @@ namespace VINDecoder
             // for model "next year" a few months before New-Year; at least 2011.
             var currentYear = DateTime.Today.Year + 1;
             // The latest accepted model year is next calendar year, but never below 2011. Example:
-            // in 2024 the limit is 2025, so 'T' (2025) decodes in the second cycle and 'V' (2026)
+            // in 2024 the limit is 2025, so 'S' (2025) decodes in the second cycle and 'T' (2026)
             // gives 0.
             currentYear = currentYear > 2010 ? currentYear : 2011;
 
@@ -1286,183 +1286,178 @@ namespace VINDecoder
                 case "A":
                     {
                         z1 = 1980;
-                        break;
-                    }
-                case "B":
-                    {
-                        z1 = 1980;
                         z2 = 2010;
                         break;
                     }
-                case "C":
+                case "B":
                     {
                         z1 = 1981;
                         z2 = 2011;
                         break;
                     }
-                case "D":
+                case "C":
                     {
                         z1 = 1982;
                         z2 = 2012;
                         break;
                     }
-                case "E":
+                case "D":
                     {
                         z1 = 1983;
                         z2 = 2013;
                         break;
                     }
-                case "F":
+                case "E":
                     {
                         z1 = 1984;
                         z2 = 2014;
                         break;
                     }
-                case "G":
+                case "F":
                     {
                         z1 = 1985;
                         z2 = 2015;
                         break;
                     }
-                case "H":
+                case "G":
                     {
                         z1 = 1986;
                         z2 = 2016;
                         break;
                     }
-                case "J":
+                case "H":
                     {
                         z1 = 1987;
                         z2 = 2017;
                         break;
                     }
-                case "K":
+                case "J":
                     {
                         z1 = 1988;
                         z2 = 2018;
                         break;
                     }
-                case "L":
+                case "K":
                     {
                         z1 = 1989;
                         z2 = 2019;
                         break;
                     }
-                case "M":
+                case "L":
                     {
                         z1 = 1990;
                         z2 = 2020;
                         break;
                     }
-                case "N":
+                case "M":
                     {
                         z1 = 1991;
                         z2 = 2021;
                         break;
                     }
-                case "P":
+                case "N":
                     {
                         z1 = 1992;
                         z2 = 2022;
                         break;
                     }
-                case "R":
+                case "P":
                     {
                         z1 = 1993;
                         z2 = 2023;
                         break;
                     }
-                case "S":
+                case "R":
                     {
                         z1 = 1994;
                         z2 = 2024;
                         break;
                     }
-                case "T":
+                case "S":
                     {
                         z1 = 1995;
                         z2 = 2025;
                         break;
                     }
-                case "V":
+                case "T":
                     {
                         z1 = 1996;
                         z2 = 2026;
                         break;
                     }
-                case "W":
+                case "V":
                     {
                         z1 = 1997;
                         z2 = 2027;
                         break;
                     }
-                case "X":
+                case "W":
                     {
                         z1 = 1998;
                         z2 = 2028;
                         break;
                     }
-                case "Y":
+                case "X":
                     {
                         z1 = 1999;
                         z2 = 2029;
                         break;
                     }
-                case "1":
+                case "Y":
                     {
                         z1 = 2000;
                         z2 = 2030;
                         break;
                     }
-                case "2":
+                case "1":
                     {
                         z1 = 2001;
                         z2 = 2031;
                         break;
                     }
-                case "3":
+                case "2":
                     {
                         z1 = 2002;
                         z2 = 2032;
                         break;
                     }
-                case "4":
+                case "3":
                     {
                         z1 = 2003;
                         z2 = 2033;
                         break;
                     }
-                case "5":
+                case "4":
                     {
                         z1 = 2004;
                         z2 = 2034;
                         break;
                     }
-                case "6":
+                case "5":
                     {
                         z1 = 2005;
                         z2 = 2035;
                         break;
                     }
-                case "7":
+                case "6":
                     {
                         z1 = 2006;
                         z2 = 2036;
                         break;
                     }
-                case "8":
+                case "7":
                     {
                         z1 = 2007;
                         z2 = 2037;
                         break;
                     }
-                case "9":
+                case "8":
                     {
                         z1 = 2008;
                         z2 = 2038;
                         break;
                     }
-                case "0":
+                case "9":
                     {
                         z1 = 2009;
                         z2 = 2039;

@@ -213,7 +213,7 @@ namespace VinDecoding
             {
                 // Model years 2005 and 2006 inclusive take the first engine string; any other
                 // year, including earlier ones, takes the second.
-                if (!(vinNumber.Year2 > 2006 || vinNumber.Year2 < 2005)) { re0 = EncodedStrings.GetString(1152); }
+                if (!(vinNumber.Year1 > 2006 || vinNumber.Year1 < 2005)) { re0 = EncodedStrings.GetString(1152); }
                 else { re0 = EncodedStrings.GetString(1163); }
             }
             else if (position9 == EncodedStrings.GetString(960))
