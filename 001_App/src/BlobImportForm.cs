@@ -76,6 +76,11 @@ namespace App
 
 		private void importButton_Click(object sender, EventArgs e)
 		{
+			if (fileName == null)
+			{
+				Launcher.ShowInformation("Choose a file to import first.");
+				return;
+			}
 			command = new SQLiteCommand(StringTable.ReadStringAt(1934) + selectedTable + StringTable.ReadStringAt(2092) + keyTextBox.Text + StringTable.ReadStringAt(2101) + nameTextBox.Text + StringTable.ReadStringAt(2092) + typeTextBox.Text + StringTable.ReadStringAt(2092) + hexTextBox.Text + StringTable.ReadStringAt(2108), targetConnection);
             command.Parameters.Add(StringTable.ReadStringAt(2137), DbType.Binary, Int32.MaxValue).Value = ReadFile(fileName);
 

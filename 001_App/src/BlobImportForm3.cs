@@ -83,6 +83,11 @@ namespace App
 			System.Object sender,
 			System.EventArgs e)
 		{
+			if (this.filePath == null)
+			{
+				Launcher.ShowInformation("Choose a file to import first.");
+				return;
+			}
 			// Even slots hold fixed SQL fragments and odd slots hold escaped field values, so the
 			// order here must match the column order in those fragments.
 			string[] parts = new string[17];
@@ -105,8 +110,7 @@ namespace App
 			parts[16] = StringTable.ReadStringAt(3966);
 
 			this.command = new SQLiteCommand(string.Concat(parts), this.targetConnection);
-			// The file bytes are bound as a parameter rather than spliced into the text. If no
-			// file was chosen, filePath is null and FileInfo throws before anything is written.
+			// The file bytes are bound as a parameter rather than spliced into the text.
 			this.command.Parameters.Add(StringTable.ReadStringAt(3987), System.Data.DbType.Binary, int.MaxValue).Value = this.ReadFile(this.filePath);
 			if (this.targetConnection.State == System.Data.ConnectionState.Closed)
 			{

@@ -53,8 +53,8 @@ namespace App {
         }
 
         private void LoadCount4() {
-            SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(8956));
-            SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(9801), connection);
+            using SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(8956));
+            using SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(9801), connection);
             if ((connection.State == System.Data.ConnectionState.Closed))
                 connection.Open();
             // If the query returns no row, ExecuteScalar gives null and Convert.ToInt32 turns that
@@ -65,8 +65,8 @@ namespace App {
         }
 
         private void LoadCount1() {
-            SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(9854));
-            SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(9977), connection);
+            using SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(9854));
+            using SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(9977), connection);
             if ((connection.State == System.Data.ConnectionState.Closed))
                 connection.Open();
             int count = Convert.ToInt32(command.ExecuteScalar());
@@ -75,8 +75,8 @@ namespace App {
         }
 
         private void LoadCount2() {
-            SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(10206));
-            SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(10325), connection);
+            using SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(10206));
+            using SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(10325), connection);
             if ((connection.State == System.Data.ConnectionState.Closed))
                 connection.Open();
             int count = Convert.ToInt32(command.ExecuteScalar());
@@ -85,8 +85,8 @@ namespace App {
         }
 
         private void LoadCount5() {
-            SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(10380));
-            SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(10497), connection);
+            using SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(10380));
+            using SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(10497), connection);
             if ((connection.State == System.Data.ConnectionState.Closed))
                 connection.Open();
             int count = Convert.ToInt32(command.ExecuteScalar());
@@ -95,8 +95,8 @@ namespace App {
         }
 
         private void LoadCount3() {
-            SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(10550));
-            SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(10669), connection);
+            using SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(10550));
+            using SQLiteCommand command = new SQLiteCommand(StringTable.ReadStringAt(10669), connection);
             if ((connection.State == System.Data.ConnectionState.Closed))
                 connection.Open();
             int count = Convert.ToInt32(command.ExecuteScalar());
@@ -109,9 +109,9 @@ namespace App {
         /// for both.
         /// </summary>
         private void LoadCombinedCount() {
-            SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(8843));
-            SQLiteCommand firstCommand = new SQLiteCommand(StringTable.ReadStringAt(10728), connection);
-            SQLiteCommand secondCommand = new SQLiteCommand(StringTable.ReadStringAt(10787), connection);
+            using SQLiteConnection connection = new SQLiteConnection(StringTable.ReadStringAt(8843));
+            using SQLiteCommand firstCommand = new SQLiteCommand(StringTable.ReadStringAt(10728), connection);
+            using SQLiteCommand secondCommand = new SQLiteCommand(StringTable.ReadStringAt(10787), connection);
             if ((connection.State == System.Data.ConnectionState.Closed))
                 connection.Open();
             int firstCount = Convert.ToInt32(firstCommand.ExecuteScalar());

@@ -98,9 +98,9 @@ namespace App {
         }
 
         /// <summary>
-        /// Returns Cancel only when the user cancels the save prompt. It returns OK when nothing is
-        /// open or nothing changed, and Yes or No after the prompt. Every result except Cancel
-        /// leaves no provider loaded.
+        /// Returns Cancel when the user cancels the save prompt, or when the save they asked for
+        /// fails, so the edits stay loaded. It returns OK when nothing is open or nothing changed,
+        /// and Yes or No after the prompt. Every result except Cancel leaves no provider loaded.
         /// </summary>
         private DialogResult CloseFile() {
             if (hexBox.ByteProvider == null) {
@@ -112,6 +112,8 @@ namespace App {
                     DialogResult res = MessageBox.Show("Do you want to save the changes to the currently opened data source?", "Do you want to save the changes to the currently opened data source?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
                     if (res == DialogResult.Yes) {
                         SaveFile();
+                        if (hexBox.ByteProvider.HasChanges())
+                            return DialogResult.Cancel;
                         CleanUp();
                     } else if (res == DialogResult.No) {
                         CleanUp();
@@ -182,8 +184,8 @@ namespace App {
 
         private void hexBox_DragDrop(object sender, DragEventArgs e) {
             string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
-            // Only a drop of exactly one file is opened.
-            if (fileNames.Length == 1) {
+            // Only a drop of exactly one file is opened; data that holds no files gives null.
+            if (fileNames != null && fileNames.Length == 1) {
                 OpenFile(fileNames[0]);
             }
         }
@@ -203,10 +205,10 @@ namespace App {
 
         private void GoTo()
         {
-            // The offered range runs from the current cursor up to the data length. This relies on
+            // The offered range runs from the start of the data up to its length. This relies on
             // the Go To button being enabled only while a provider is loaded.
             goToDialog.SetMaximum(hexBox.ByteProvider.Length);
-            goToDialog.SetMinimum(hexBox.SelectionStart);
+            goToDialog.SetMinimum(0);
 
             if (goToDialog.ShowDialog() == DialogResult.OK) {
                 hexBox.SelectionStart = goToDialog.GetIndex();
@@ -239,7 +241,7 @@ namespace App {
 
         private void hexBox_SelectionChanged(object sender, EventArgs e) {
             positionLabel.Text = 
-            String.Format("Pos: 0x{0:X} ({0})", hexBox.CurrentLine, hexBox.CurrentPositionInLine);
+            String.Format("Pos: Ln {0}, Col {1}", hexBox.CurrentLine, hexBox.CurrentPositionInLine);
             
             string info = String.Empty;
             // A cursor at the end of the data has no byte to read, so the label is cleared.
@@ -284,6 +286,9 @@ namespace App {
         }
         #region heading
         protected override void Dispose(bool disposing) {
+            // Releases the open file's provider; unsaved edits are dropped without a prompt.
+            if (disposing)
+                CleanUp();
             if (disposing && (components != null)) {
                 components.Dispose();
             }

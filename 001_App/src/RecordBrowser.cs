@@ -48,6 +48,8 @@ namespace App {
         }
 
         private void SecondSearchBox_TextChanged(object sender, EventArgs e) {
+            command.Dispose();
+            adapter.Dispose();
             command = new SQLiteCommand(string.Concat(StringTable.ReadStringAt(21688), SecondSearchBox.Text.Replace("'", "''"), StringTable.ReadStringAt(8298)), connection);
             if (connection.State == System.Data.ConnectionState.Closed) connection.Open();
             adapter = new SQLiteDataAdapter(command);
@@ -58,6 +60,8 @@ namespace App {
         }
 
         private void FirstSearchBox_TextChanged(object sender, EventArgs e) {
+            command.Dispose();
+            adapter.Dispose();
             command = new SQLiteCommand(string.Concat(StringTable.ReadStringAt(21813), FirstSearchBox.Text.Replace("'", "''"), StringTable.ReadStringAt(8298)), connection);
             if (connection.State == System.Data.ConnectionState.Closed) connection.Open();
             adapter = new SQLiteDataAdapter(command);
@@ -90,6 +94,7 @@ namespace App {
             if (!(!disposing ? true : components == null)) {
                 components.Dispose();
             }
+            if (disposing) connection.Dispose();
             base.Dispose(disposing);
         }
 

@@ -108,6 +108,12 @@ namespace App
 
         void saveButton_Click(object sender, EventArgs e)
         {
+            if (selectedFilePath == null)
+            {
+                Launcher.ShowInformation("Choose a file to import first.");
+                return;
+            }
+
             string[] parts = new string[19]
             {
                 StringTable.ReadStringAt(6168),           EscapeSqlLiteral(selectedKey),           StringTable.ReadStringAt(2092),           EscapeSqlLiteral(firstFieldTextBox.Text),           StringTable.ReadStringAt(2101),           EscapeSqlLiteral(secondFieldTextBox.Text),           StringTable.ReadStringAt(2092),           EscapeSqlLiteral(thirdFieldTextBox.Text),           StringTable.ReadStringAt(2092),           EscapeSqlLiteral(fourthFieldTextBox.Text),           StringTable.ReadStringAt(2092),           EscapeSqlLiteral(fifthFieldTextBox.Text),           StringTable.ReadStringAt(2092),           EscapeSqlLiteral(sixthFieldTextBox.Text),           StringTable.ReadStringAt(2092),           EscapeSqlLiteral(seventhFieldTextBox.Text),           StringTable.ReadStringAt(2092),           EscapeSqlLiteral(notesTextBox.Text),           StringTable.ReadStringAt(3966)

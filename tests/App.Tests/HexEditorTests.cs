@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using App;
@@ -36,9 +37,22 @@ namespace App.Tests
                 onKeyPress.Invoke(Field<HexBox>("hexBox"), new object[] { new KeyPressEventArgs(key) });
         }
 
-        private void ClickSave()
+        private void Click(string handler)
         {
-            typeof(HexEditorControl).GetMethod("saveButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+            typeof(HexEditorControl).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
+        }
+
+        // Hands each window that the editor opens to the answer, until the timer is disposed.
+        private static Timer Answer(Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    answer(form);
+            };
+            timer.Start();
+            return timer;
         }
 
         [Fact]
@@ -48,7 +62,7 @@ namespace App.Tests
             Field<HexBox>("hexBox").SelectionStart = 1;
             Type("a");
             Type("b");
-            ClickSave();
+            Click("saveButton_Click");
             editor.Dispose();
 
             Assert.Equal(new byte[] { 0x10, 0xAB, 0x30 }, File.ReadAllBytes(path));
@@ -64,7 +78,7 @@ namespace App.Tests
             Type("f");
             Assert.True(saveButton.Enabled);
 
-            ClickSave();
+            Click("saveButton_Click");
             Assert.False(saveButton.Enabled);
         }
 
@@ -72,21 +86,59 @@ namespace App.Tests
         public void MissingFileIsRefused()
         {
             Form shown = null;
-            Timer dismiss = new Timer { Interval = 100 };
-            dismiss.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                    shown = form;
-                shown?.Close();
-            };
-            dismiss.Start();
-
-            editor.OpenFile(path + ".missing");
-            dismiss.Dispose();
+            using (Answer(form => { shown = form; form.Close(); }))
+                editor.OpenFile(path + ".missing");
 
             Assert.NotNull(shown);
             Assert.Null(Field<HexBox>("hexBox").ByteProvider);
             Assert.False(Field<Button>("findButton").Enabled);
+        }
+   
+        [Fact]
+        public void EditsStayLoadedWhenTheirSaveFailsOnReopen()
+        {
+            HexBox hexBox = Field<HexBox>("hexBox");
+            // A file that could only be opened read-only: its edits can't be written.
+            hexBox.ByteProvider = new DynamicFileByteProvider(path, true);
+            Type("f");
+
+            using (Answer(form =>
+            {
+                Button yes = form.Controls.OfType<Button>().FirstOrDefault(button => button.Text.Replace("&", "") == "Yes");
+                if (yes != null) yes.PerformClick(); else form.Close();
+            }))
+                editor.OpenFile(path);
+
+            Assert.True(hexBox.ByteProvider.HasChanges());
+            Assert.Equal(0xF0, hexBox.ByteProvider.ReadByte(0));
+        }
+
+        [Fact]
+        public void DroppedTextIsIgnored()
+        {
+            HexBox hexBox = Field<HexBox>("hexBox");
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(hexBox, new object[] { new DragEventArgs(new DataObject("text"), 0, 0, 0, DragDropEffects.All, DragDropEffects.All) });
+
+            Assert.Null(hexBox.ByteProvider);
+        }
+
+        [Fact]
+        public void GoToReachesOffsetsBeforeTheCursor()
+        {
+            HexBox hexBox = Field<HexBox>("hexBox");
+            editor.OpenFile(path);
+            hexBox.SelectionStart = 2;
+
+            using (Answer(form =>
+            {
+                NumericUpDown offset = form.Controls.OfType<NumericUpDown>().Single();
+                offset.Value = offset.Minimum;
+                ((Button)form.AcceptButton).PerformClick();
+            }))
+                Click("goToButton_Click");
+
+            Assert.Equal(0, hexBox.SelectionStart);
         }
     }
 }

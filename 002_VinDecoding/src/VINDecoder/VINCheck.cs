@@ -31,6 +31,7 @@ namespace VINDecoder
         #region Private Members
 
         private static Dictionary<string, string> _manufacturerWmi = null;
+        private static readonly object _manufacturerWmiLock = new object();
 
         /// <summary>
         /// Regular expression that matches VIN contents which are not allowed.
@@ -931,18 +932,21 @@ namespace VINDecoder
             }
 
             // The fallback table is built on the first Manufacturer call and then reused for every
-            // later call.
-            if (_manufacturerWmi == null)
+            // later call; the lock keeps other threads out until it is filled.
+            lock (_manufacturerWmiLock)
             {
-                InitManufacturers();
+                if (_manufacturerWmi == null)
+                {
+                    InitManufacturers();
+                }
             }
+
+            vin = vin.ToUpper();
 
             var result = string.Empty;
 
             // Extract the first two and the first three characters, they identify the manufacturer.
             var wmi1 = vin.Substring(0, 2);
-            // These prefixes are taken from the VIN as given, not upper-cased, so table keys match
-            // only VINs in the same letter case.
             var wmi3 = vin.Substring(0, 3);
 
             #endregion

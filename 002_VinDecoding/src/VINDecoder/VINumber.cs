@@ -380,10 +380,10 @@ namespace VINDecoder
 
         public override int GetHashCode()
         {
-            // Throws if VIN was never set, since VINValue starts null. An empty VIN hashes
+            // A VIN that was never set (VINValue starts null) hashes as 0. An empty VIN hashes
             // normally, yet Equals never calls it equal to anything, even itself through another
             // reference.
-            return this.VIN.GetHashCode();
+            return this.VIN?.GetHashCode() ?? 0;
         }
 
         /// <summary>

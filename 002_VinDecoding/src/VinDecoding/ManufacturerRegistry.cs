@@ -9,11 +9,11 @@ namespace VinDecoding
     {
 
         private static Dictionary<string, VinDecoderBase> decoders;
+        private static readonly object decodersLock = new object();
         /// <summary>
-        /// Built on first use; the check is not locked, so two threads arriving together may each
-        /// build the table.
+        /// Built on first use; the lock keeps other threads out until the table is filled.
         /// </summary>
-        private static Dictionary<string, VinDecoderBase> Decoders { get { if (decoders == null) { InitializeDecoders(); } return decoders; } }
+        private static Dictionary<string, VinDecoderBase> Decoders { get { lock (decodersLock) { if (decoders == null) { InitializeDecoders(); } } return decoders; } }
 
         private static void InitializeDecoders()
         {

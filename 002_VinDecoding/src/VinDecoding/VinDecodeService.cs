@@ -568,9 +568,9 @@ namespace VinDecoding
 
     private void DecodeBodyCode(VINDecoder.VINumber vin)
     {
-      // Add throws if the key already exists, so calling Decode twice on the same record fails at
-      // this step, unlike the other steps which use the indexer.
-      vin.ManufacturerSpecifics.Add(EncodedStrings.GetString(7490), vin.VIN[5].ToString());
+      // Like the other steps, the indexer overwrites an existing entry, so decoding the same
+      // record twice does not throw here.
+      vin.ManufacturerSpecifics[EncodedStrings.GetString(7490)] = vin.VIN[5].ToString();
     }
 
     private void DecodeRestraints(VINDecoder.VINumber vin)
