@@ -93,7 +93,7 @@ namespace App.Tests
             Assert.Null(Field<HexBox>("hexBox").ByteProvider);
             Assert.False(Field<Button>("findButton").Enabled);
         }
-   
+
         [Fact]
         public void EditsStayLoadedWhenTheirSaveFailsOnReopen()
         {

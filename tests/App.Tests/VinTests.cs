@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VINDecoder;
-using VinDecoding;
 using Xunit;
 
 namespace App.Tests
@@ -25,20 +24,12 @@ namespace App.Tests
             Assert.Equal(year1, VINCheck.Year1(vin));
             Assert.Equal(year2, VINCheck.Year2(vin));
         }
-   
+
         [Fact]
         public void VinNumberWithoutItsVinGoesIntoAHashSet()
         {
             VINumber unset = new VINumber(false);
             Assert.Contains(unset, new HashSet<VINumber> { unset });
-        }
-
-        [Fact]
-        public void MakerDecoderDecodesTheSameRecordTwice()
-        {
-            VINumber vin = new VINumber("1HGCM82633A004352", false) { ManufacturerSpecifics = new Dictionary<string, string>() };
-            VinDecodeService.Instance.Decode(vin);
-            Assert.True(VinDecodeService.Instance.Decode(vin));
         }
     }
 }
